@@ -10,6 +10,7 @@ namespace LorraRex.PowerTools.PSSnapin.Tests
         public void DescribesTheCallingAssembly()
         {
             Assert.Equal(new Version(1, 2, 3, 4), AssemblyInfoHelper.Version);
+            // This assembly carries no title attribute, so Title is its own file name.
             Assert.Equal("LorraRex.PowerTools.PSSnapin.Tests", AssemblyInfoHelper.Title);
             Assert.Equal("PowerTools Tests", AssemblyInfoHelper.ProductName);
             Assert.Equal("LorraRex", AssemblyInfoHelper.CompanyName);

@@ -49,7 +49,7 @@ namespace LorraRex.PowerTools.PSSnapin.Helpers
                     // fallback below.
                     if (attr.Title.Length > 0) return attr.Title;
                 }
-                return System.IO.Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().CodeBase);
+                return System.IO.Path.GetFileNameWithoutExtension(Assembly.GetCallingAssembly().CodeBase);
             }
         }
 
