@@ -13,7 +13,7 @@ namespace LorraRex.PowerTools.PSSnapin
     {
         private string entityname = "";
         private string m_EntityReferenceID = "";
-        private string m_ReferenceValue = "";
+        private string m_ReferenceName = "";
 
         [ValidateNotNull()]
         [Parameter(Position = 0, Mandatory = true, ValueFromPipeline = false, ValueFromPipelineByPropertyName = false,
@@ -38,8 +38,8 @@ namespace LorraRex.PowerTools.PSSnapin
             HelpMessage="CRM Entity Reference Name")]
         public string ReferenceName
         {
-            get { return m_ReferenceValue; }
-            set { m_ReferenceValue = value; }
+            get { return m_ReferenceName; }
+            set { m_ReferenceName = value; }
         }
 
         protected override void ProcessRecord()
@@ -48,7 +48,7 @@ namespace LorraRex.PowerTools.PSSnapin
             // The Guid constructor throws FormatException unless the id is in a recognised GUID
             // format, so a bad id ends the record with no output.
             EntityReference r = new EntityReference(entityname, new Guid(m_EntityReferenceID));
-            r.Name = m_ReferenceValue;
+            r.Name = m_ReferenceName;
 
             WriteObject(r);
 
